@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; ExecuteInEditMode does nothing here without callbacks.
+/// </summary>
+[ExecuteInEditMode]
+public class xARMProxy : MonoBehaviour { }
