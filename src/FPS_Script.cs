@@ -19,7 +19,7 @@ public class FPS_Script : MonoBehaviour {
 		
 
 		goo = 1 ;
-
+		setq();
 	
 	
 
