@@ -1,3 +1,4 @@
+using System.Linq;
 using ArabicSupport;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -200,5 +201,318 @@ public class GarageTests : EngineTest
         Touch(box, 400, 80);
         Assert.Equal(0.9999f, body.color.r, 4);
         Assert.Equal(0f, body.color.g, 3);
+    }
+
+    [Fact]
+    public void G3_G4_G5_BodyRimAndSmokePresetsPaintAndSave()
+    {
+        GarageScene g = Garage();
+        g.cars.nextcar();
+        Player.Run(0.7f);
+        PlayerPrefs.SetInt("IsCoustom", 1);
+        g.cars.color_Green();
+        Assert.Equal("Green", g.cars.carsColor[1].mainTexture.name);
+        Assert.Null(g.cars.carsColor[0].mainTexture);
+        Assert.Equal(4, PlayerPrefs.GetInt("carColorSave"));
+        Assert.Equal(0, PlayerPrefs.GetInt("IsCoustom"));
+
+        g.cars.Rim_Yalow();
+        Assert.Equal("Yellow", g.cars.Rim_Color.mainTexture.name);
+        Assert.Equal(6, PlayerPrefs.GetInt("carRimSave"));
+        var race = new GameObject("Car settings").AddComponent<ApplaySettings>();
+        race.Rim_Color = new Material();
+        race.Silver = g.cars.Silver;
+        race.Rim_Silver();
+        Assert.Same(g.cars.Silver, race.Rim_Color.mainTexture);
+        Assert.Equal(1, PlayerPrefs.GetInt("carRimSave"));
+
+        g.cars.Wheel_pink();
+        Assert.Equal(new Color(0.36862746f, 0.25490198f, 0.36862746f, 0), g.cars.Wheels_Color.color);
+        Assert.Equal(0.25490198f, PlayerPrefs.GetFloat("green"));
+        Assert.Equal(0.36862746f, PlayerPrefs.GetFloat("Blue"));
+        Assert.Equal(6, PlayerPrefs.GetInt("Smoke"));
+    }
+
+    [Fact]
+    public void G7_WindowTintStartsAtTwoAndSavesOnlyKnownTints()
+    {
+        var tint = new GameObject("Windows").AddComponent<carWindowsColores>();
+        tint.windows1 = new Material();
+        tint.windows2 = new Material();
+        Player.Frame();
+        Assert.Equal(new Color(0.2f, 0.2f, 0.2f, 0.7f), tint.windows1.GetColor("_DiffuseColor"));
+        Assert.Equal(new Color(0.4f, 0.4f, 0.4f, 0), tint.windows2.color);
+        Assert.Equal(2, PlayerPrefs.GetInt("WindowColor"));
+        tint.changeWindoWColore(4);
+        Assert.Equal(new Color(0.5f, 0, 0, 0.9f), tint.windows1.GetColor("_DiffuseColor"));
+        Assert.Equal(new Color(0.2f, 0, 0, 0), tint.windows2.color);
+        tint.changeWindoWColore(7);
+        Assert.Equal(4, PlayerPrefs.GetInt("WindowColor"));
+        Assert.Equal(new Color(0.2f, 0, 0, 0), tint.windows2.color);
+    }
+
+    static void AssertToggles(GameObject panel, string clip, System.Action toggle)
+    {
+        toggle();
+        Assert.True(panel.animation.IsPlaying(clip));
+        Assert.Equal(1, panel.animation[clip].speed);
+        toggle();
+        Assert.Equal(-1, panel.animation[clip].speed);
+        Assert.Equal(panel.animation[clip].length, panel.animation[clip].time);
+    }
+
+    [Fact]
+    public void G9_PanelsPlayForwardThenBackwardFromTheirEnd()
+    {
+        GarageScene g = Garage();
+        Animation_Garage a = g.garage;
+        AssertToggles(a.Sussbintions, "Subsbintions", a.Sussbintions_wheels);
+        AssertToggles(GameObject.Find("Wheel_Personalize"), "Wheel_Personalize", a.Wheel_Personalizea);
+        AssertToggles(a.Packer, "PackerAnim", () => a.PackerAnimations(1));
+        AssertToggles(a.Wheel_Personal[4], "BackArow", () => a.NEXT_BACK(1));
+        Assert.Equal(-1, a.Wheel_Personal[5].animation["NextArow"].speed);
+
+        a.Scall_wheels();
+        Assert.True(a.WheelScall.activeSelf);
+        a.WheelScallCHecker_Checker();
+        Assert.False(a.WheelScall.activeSelf);
+
+        a.Wheel_Drift();
+        a.Wheel_Drift();
+        Player.Run(0.9f);
+        Assert.True(a.WheelDrift.activeSelf);
+        Player.Run(0.2f);
+        Assert.False(a.WheelDrift.activeSelf);
+
+        GameObject decal = GameObject.FindGameObjectWithTag("projector");
+        a.Personalize_0A();
+        Assert.Equal(1, decal.GetComponent<DragDrop>().xx);
+        a.Personalize_0A();
+        Assert.Equal(0, decal.GetComponent<DragDrop>().xx);
+        Assert.Equal(-1, GameObject.Find("Personalize_0").animation["Personalize_0"].speed);
+
+        a.Wheel_Persona(2);
+        Assert.True(a.Wheel_Personal[2].activeSelf);
+        Assert.Equal(1, a.test);
+        a.Wheel_PersonaClose(2);
+        Assert.Equal(0, a.test);
+        Player.Run(1.1f);
+        Assert.False(a.Wheel_Personal[2].activeSelf);
+        a.Wheel_Persona(1);
+        a.TESTyaHoob();
+        Assert.False(a.Wheel_Personal[1].activeSelf);
+    }
+
+    [Fact]
+    public void G9_CameraMovesHandTheOrbitCameraOffAndBack()
+    {
+        GarageScene g = Garage();
+        Animation_Garage a = g.garage;
+        var orbit = a.CameraTans.GetComponent<UltimateOrbitCamera>();
+        a.CameraMovmints(1);
+        Assert.False(orbit.enabled);
+        Assert.True(g.camera.animation.IsPlaying("CameraColor"));
+        g.camera.transform.position = new Vector3(3, 3, 3);
+        a.CameraMovmints(1);
+        Assert.False(orbit.enabled);
+        a.CameraWheelPers(1);
+        a.CameraCheckAnim();
+        Assert.True(orbit.enabled);
+        Assert.Equal(-1, g.camera.animation["CameraSubs"].speed);
+        Assert.Equal(-1, g.camera.animation["CameraColor"].speed);
+        Assert.Equal(new Vector3(0, 0.461f, 0.26f), g.camera.transform.position);
+
+        a.Protchase();
+        Assert.True(a.InAppProtchase.activeSelf);
+        Assert.False(a.MinuToHide.activeSelf);
+        Assert.False(orbit.enabled);
+        a.Protchase();
+        Assert.False(a.InAppProtchase.activeSelf);
+        Assert.True(orbit.enabled);
+        a.GetMoremoney.SetActive(true);
+        a.CancelProchase();
+        Assert.False(a.GetMoremoney.activeSelf);
+    }
+
+    [Fact]
+    public void G9_BackToMainLoadsOnlyWithArrowsOutAndNoPanelOpen()
+    {
+        Animation_Garage a = Garage().garage;
+        a.BackToMain();
+        Assert.False(a.LoadingScens.activeSelf);
+        a.NEXT_BACK(0);
+        a.Wheel_Persona(0);
+        a.BackToMain();
+        Assert.False(a.LoadingScens.activeSelf);
+        a.Wheel_PersonaTest(0);
+        a.Personalize_0A();
+        a.BackToMain();
+        Assert.False(a.LoadingScens.activeSelf);
+        a.Personalize_0A();
+        a.BackToMain();
+        Assert.True(a.LoadingScens.activeSelf);
+    }
+
+    [Fact]
+    public void G10_DecalColourAndTextureSavedAndRestoredNextScene()
+    {
+        GarageScene g = Garage();
+        g.garage.changeDecalColres(4);
+        g.garage.changeDecalTexture(3);
+        g.garage.changeDecalColres(7);
+        g.garage.changeDecalTexture(9);
+        Assert.Equal(new Color(1, 0, 0, 0.24f), g.garage.DecalProjector.color);
+        Assert.Equal("1shanab", g.garage.DecalProjector.mainTexture.name);
+        Assert.Equal(4, PlayerPrefs.GetInt("changeDecalColres"));
+        Assert.Equal(3, PlayerPrefs.GetInt("changeDecalTexture"));
+
+        Application.LoadLevel("TestMap");
+        var decal = new GameObject("Decal").AddComponent<Projector>();
+        decal.material = new Material();
+        LoadSavedDecal saved = decal.gameObject.AddComponent<LoadSavedDecal>();
+        Player.Frame();
+        Assert.Equal(new Color(1, 0, 0, 0.24f), decal.material.color);
+        Assert.Equal("1shanab", decal.material.mainTexture.name);
+        saved.changeDecalTexture(8);
+        Assert.Equal("meranda1", decal.material.mainTexture.name);
+        Player.Frame();
+        Assert.Null(decal.GetComponent<LoadSavedDecal>());
+    }
+
+    [Fact]
+    public void G11_DecalRestoredThenDraggedInTheGarageAndSnappedBack()
+    {
+        PlayerPrefs.SetFloat("deacalPosy", 0.8f);
+        GarageScene g = Garage(true);
+        Transform decal = GameObject.FindGameObjectWithTag("projector").transform;
+        Assert.Equal(new Vector3(0, 0, 0), decal.localPosition);
+        Player.Run(1f);
+        Assert.Equal(new Vector3(1.543001f, 0.8f, 0.5999997f), decal.localPosition);
+
+        Player.Press(decal.gameObject);
+        Assert.Equal(0.8f, decal.localPosition.y);
+        decal.GetComponent<DragDrop>().xx = 1;
+        Player.Press(decal.gameObject);
+        Input.mousePosition = new Vector3(0.1f, 0.3f, 0);
+        Player.Frame();
+        Assert.Equal(1.1f, decal.localPosition.y, 4);
+        Assert.Equal(1.1f, PlayerPrefs.GetFloat("deacalPosy"), 4);
+        Assert.Equal(1.643001f, PlayerPrefs.GetFloat("deacalPosx"), 4);
+        Input.mousePosition = new Vector3(0, 0.6f, 0);
+        Player.Frame();
+        Player.Frame();
+        Assert.Equal(new Vector3(1.362619f, 0.6f, 0), decal.localPosition);
+        Assert.Equal(1.4f, PlayerPrefs.GetFloat("deacalPosy"), 4);
+    }
+
+    [Fact]
+    public void G12_WheelWidthGripSuspensionAndMirroredCamber()
+    {
+        GarageScene g = Garage();
+        Animation_Garage a = g.garage;
+        GameObject Wheel(string tag) { return GameObject.FindGameObjectWithTag(tag); }
+        a.WheelFrontScall_change(1.3f);
+        Assert.Equal(1.3f, Wheel("FL").transform.localScale.x);
+        Assert.Equal(1.3f, Wheel("FR").transform.localScale.x);
+        Assert.Equal(1f, Wheel("RL").transform.localScale.x);
+        a.WheelRearScall_change(1.2f);
+        a.WheelFrontDrift_change(0.7f);
+        a.WheelRearDrift_change(0.6f);
+        Assert.Equal(new[] { 1.3f, 1.2f, 0.7f, 0.6f }, new[] { "Frontwheelscall", "Rearwheelscall", "frontSidewaysGrip", "rearSidewaysGrip" }.Select(k => PlayerPrefs.GetFloat(k)));
+        a.Sussbintions_front(0.3f);
+        a.Sussbintions_Rear(0.1f);
+        Assert.Equal(new[] { 0.3f, 0.3f, 0.1f, 0.1f }, new[] { "FL", "FR", "RL", "RR" }.Select(t => Wheel(t).GetComponent<WheelCollider>().suspensionDistance));
+        Assert.Equal(0.1f, PlayerPrefs.GetFloat("Rearsuss"));
+        a.wheelsHafarta_front(3);
+        Assert.Equal(Quaternion.Euler(0, 0, -3), Wheel("FL").transform.localRotation);
+        Assert.Equal(Quaternion.Euler(0, 0, 3), Wheel("FR").transform.localRotation);
+        Assert.Equal(Quaternion.Euler(0, 0, -3), Wheel("RL").transform.localRotation);
+        Assert.Equal(Quaternion.Euler(0, 0, 3), Wheel("RR").transform.localRotation);
+        Assert.Equal(3, PlayerPrefs.GetFloat("wheelsHafartal"));
+    }
+
+    [Fact]
+    public void G13_PowerLabelsFromTheSaveSlidersRestoredAndPresets()
+    {
+        PlayerPrefs.SetInt("MotorPwoer", 76);
+        PlayerPrefs.SetInt("MotorWheels", 0);
+        PlayerPrefs.SetInt("tirepop", 1);
+        PlayerPrefs.SetInt("gearBox", 1);
+        PlayerPrefs.SetFloat("Rearsuss", 0.2f);
+        CarPowerCoustomize p = Garage(true).power;
+        WheelCollider Wheel(string tag) { return GameObject.FindGameObjectWithTag(tag).GetComponent<WheelCollider>(); }
+        Assert.Equal("76", p.MotorPowerText.text);
+        Assert.Equal("ﻲﻣﺎﻣﺍ", p.Wheels4X4Text.text);
+        Assert.Equal("ﻞﻄﻌﻣ ﺕﻼﺠﻌﻟﺍ ﺮﻴﺠﻔﺗ", p.WheelsPOPstate.text);
+        Assert.Equal("ﻱﺩﺎﻋ ﺮﻴﻗ", p.GearTypeText.text);
+        Assert.Equal(0.5f, Wheel("FR").suspensionDistance);
+        Assert.Equal(0.2f, Wheel("RR").suspensionDistance);
+        Assert.Equal(0.85f, PlayerPrefs.GetFloat("frontSidewaysGrip"));
+
+        p.PowerUps(0);
+        Assert.Equal(76, PlayerPrefs.GetInt("MotorPwoer"));
+        p.PowerUps(1);
+        Assert.Equal("75", p.MotorPowerText.text);
+        Assert.Equal(75, PlayerPrefs.GetInt("MotorPwoer"));
+        p.Wheels4X4(1);
+        Assert.Equal("ﻲﻣﺎﻣﺍ", p.Wheels4X4Text.text);
+        p.Wheels4X4(0);
+        Assert.Equal("ﻲﻔﻠﺧ", p.Wheels4X4Text.text);
+        Assert.Equal(1, PlayerPrefs.GetInt("MotorWheels"));
+        p.WheelsPoP();
+        Assert.Equal("ﻞﻌﻔﻣ ﺕﻼﺠﻌﻟﺍ ﺮﻴﺠﻔﺗ", p.WheelsPOPstate.text);
+        Assert.Equal(0, PlayerPrefs.GetInt("tirepop"));
+        p.CarGear();
+        Assert.Equal("ﻚﻴﺗﺎﻣﻮﺗﻭﺍ ﺮﻴﻗ", p.GearTypeText.text);
+        Assert.Equal(0, PlayerPrefs.GetInt("gearBox"));
+
+        p.Speed_Mode();
+        Assert.Equal("15", p.MotorPowerText.text);
+        Assert.Equal(0.4f, Wheel("FL").suspensionDistance);
+        Assert.Equal(0.4f, Wheel("RL").suspensionDistance);
+        Assert.Equal(0.3f, PlayerPrefs.GetFloat("frontSidewaysGrip"));
+        p.Normal_Mode();
+        Assert.Equal(0.5f, Wheel("RL").suspensionDistance);
+        Assert.Equal(0.85f, PlayerPrefs.GetFloat("frontSidewaysGrip"));
+        p.SuperSpeed_Mode();
+        Assert.Equal(18, PlayerPrefs.GetInt("MotorPwoer"));
+        p.LoadTestMapActive();
+        Assert.True(p.LoadTestMap.activeSelf);
+    }
+
+    [Fact]
+    public void G14_RimSetsFitOntoTheWheels()
+    {
+        Garage();
+        Wheels_Script w = Car().GetComponent<Wheels_Script>();
+        Transform wheel = GameObject.Find("FLW").transform;
+        Assert.Same(wheel, w.G1rimFL.transform.parent);
+        Assert.Equal(wheel.position, w.G1rimFL.transform.position);
+        Assert.Equal(GameObject.Find("RRW").transform.position, w.G1rimRR.transform.position);
+        w.ChangeRimsOne();
+        Assert.Same(wheel, w.G2rimFL.transform.parent);
+        Assert.Same(w.rimsParint2.transform, wheel.parent);
+        w.ChangeRimsTow();
+        Assert.Same(wheel, w.G3rimFL.transform.parent);
+        Assert.Equal(GameObject.Find("RLW").transform.position, w.G3rimRL.transform.position);
+        wheel.parent = Car().transform;
+        w.resetRims();
+        Assert.Same(w.rimsParint2.transform, wheel.parent);
+    }
+
+    [Fact]
+    public void G15_LoadCarsReplacesMyCarWithTheNextModel()
+    {
+        GameObject old = new GameObject("Old") { tag = "MyCar" };
+        Resources.Put("Prefabs/toyota", new GameObject("toyota") { tag = "MyCar" });
+        var loader = new GameObject("Loader").AddComponent<TestResorse>();
+        loader.transform.position = new Vector3(1, 0, 2);
+        Player.Frame();
+        loader.LoadCars();
+        Player.Frame();
+        Assert.True(old == null);
+        Assert.Equal("toyota(Clone)", Car().name);
+        Assert.Equal(new Vector3(1, 0, 2), Car().transform.position);
+        Assert.Equal(1, loader.i);
     }
 }
