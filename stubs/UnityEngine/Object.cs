@@ -35,13 +35,12 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object obj)
         {
-            GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-            if (go) go.keepOnLoad = true;
+            ((GameObject)obj).keepOnLoad = true;
         }
 
         public static Object Instantiate(Object original)
         {
-            if (!(original is GameObject source)) return (Object)original.MemberwiseClone();
+            var source = (GameObject)original;
             var map = new Dictionary<object, object>();
             GameObject copy = Copy(source, null, map);
             copy.name = source.name + "(Clone)";
@@ -90,13 +89,6 @@ namespace UnityEngine
                 {
                     object value = f.GetValue(c);
                     if (value is Object && map.TryGetValue(value, out object mapped)) f.SetValue(c, mapped);
-                    else if (value is Object[] array && array.Any(e => e != null && map.ContainsKey(e)))
-                    {
-                        var copy = (Object[])array.Clone();
-                        for (int i = 0; i < copy.Length; i++)
-                            if (copy[i] != null && map.TryGetValue(copy[i], out object m)) copy[i] = (Object)m;
-                        f.SetValue(c, copy);
-                    }
                 }
         }
 
@@ -336,8 +328,6 @@ namespace UnityEngine
             Input.downFrame = Time.frameCount + 1;
             if (target) foreach (var b in target.components.OfType<MonoBehaviour>().ToList()) Send(b, "OnMouseDown");
         }
-
-        public static void Release() { Input.held = false; }
 
         public static void Trigger(GameObject target, Collider other)
         {
