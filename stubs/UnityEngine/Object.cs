@@ -26,10 +26,6 @@ namespace UnityEngine
 
         public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-        public override bool Equals(object other) { return other is Object o ? this == o : other == null && !this; }
-
-        public override int GetHashCode() { return base.GetHashCode(); }
-
         /// <summary>Deferred to the end of the frame; a component goes alone, a GameObject with its tree.</summary>
         public static void Destroy(Object obj) { if (obj) Player.toDestroy.Add(obj); }
 
@@ -51,12 +47,9 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object copy = Instantiate(original);
-            if (copy is GameObject go)
-            {
-                go.transform.position = position;
-                go.transform.rotation = rotation;
-            }
+            var copy = (GameObject)Instantiate(original);
+            copy.transform.position = position;
+            copy.transform.rotation = rotation;
             return copy;
         }
 
