@@ -34,7 +34,8 @@ public class GarageScene
 
     static Texture2D Blank(string name) { return new Texture2D(1, 1) { name = name }; }
 
-    /// <summary>A car: tagged MyCar, with its price tag, body paint, window text, wheel colliders, wheels and rims.</summary>
+    /// <summary>A car: tagged MyCar, with its price tag, body material (the one car_man.carsColor lists),
+    /// window text, wheel colliders, wheels and rims.</summary>
     static GameObject Car(string name, int price, bool priceHides)
     {
         GameObject car = Obj(name, null, "MyCar");
@@ -43,7 +44,7 @@ public class GarageScene
         info.carName = name;
         info.carPrice = price;
         info.enabled = priceHides;
-        car.AddComponent<ColorPickerTester>().CarMat = new Material { name = name + " paint" };
+        car.AddComponent<ColorPickerTester>().CarMat = new Material { name = name + " body" };
         GameObject window = Obj("Windows", car.transform, "WindowsString");
         window.AddComponent<TextMesh>();
         window.AddComponent<Renderer>();
@@ -94,7 +95,7 @@ public class GarageScene
         cars.Wheels_Color = new Material { name = "Smoke" };
         cars.Red = Blank("Red"); cars.Whait = Blank("White"); cars.Blue = Blank("Blue"); cars.Green = Blank("Green");
         cars.Black = Blank("Black"); cars.Silver = Blank("Silver"); cars.Yalow = Blank("Yellow");
-        cars.carsColor = CarPaths.Select(p => new Material { name = "Body " + p }).ToArray();
+        cars.carsColor = CarPaths.Select(p => ((GameObject)Resources.Load(p)).GetComponent<ColorPickerTester>().CarMat).ToArray();
         cars.myPriceText = Ui<Text>("Price", canvas);
         cars.myMonyTotal = Ui<Text>("Money", canvas);
         cars.ScoreText = Ui<Text>("Score", canvas);

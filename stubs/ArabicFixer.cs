@@ -1,5 +1,6 @@
 // Stand-in for the Arabic text package (ArabicSupport.ArabicFixer), written for this project: shapes
 // Arabic letters into their joined presentation forms and orders the text for a left-to-right TextMesh.
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
@@ -46,18 +47,37 @@ namespace ArabicSupport
                 int form = joinsNext ? (joinsPrevious ? 3 : 2) : (joinsPrevious ? 1 : 0);
                 shaped.Append((char)(Isolated(c) + form));
             }
-            char[] line = shaped.ToString().Reverse().ToArray();
-            for (int start = 0; start < line.Length; start++)
-            {
-                if (!IsLatin(line[start])) continue;
-                int end = start;
-                while (end + 1 < line.Length && IsLatin(line[end + 1])) end++;
-                System.Array.Reverse(line, start, end - start + 1);
-                start = end;
-            }
-            return new string(line);
+            return Order(shaped.ToString());
         }
 
-        static bool IsLatin(char c) { return c < '\u0600' && char.IsLetterOrDigit(c); }
+        /// <summary>
+        /// Orders a right-to-left line for display: a Latin run (from a Latin letter to the last Latin letter
+        /// or digit before the next Arabic letter) and a number (digits with a single '.' or ',' between
+        /// them) keep their reading order; everything else reads right to left.
+        /// </summary>
+        static string Order(string text)
+        {
+            var units = new List<string>();
+            for (int i = 0; i < text.Length; i++)
+            {
+                int end = i;
+                if (char.IsLetter(text[i]) && !IsArabic(text[i]))
+                {
+                    for (int j = i; j < text.Length && !(char.IsLetter(text[j]) && IsArabic(text[j])); j++)
+                        if (char.IsLetterOrDigit(text[j])) end = j;
+                }
+                else if (char.IsDigit(text[i]))
+                {
+                    while (end + 1 < text.Length && (char.IsDigit(text[end + 1])
+                        || ".,".IndexOf(text[end + 1]) >= 0 && char.IsDigit(text[end]) && end + 2 < text.Length && char.IsDigit(text[end + 2])))
+                        end++;
+                }
+                units.Insert(0, text.Substring(i, end - i + 1));
+                i = end;
+            }
+            return string.Concat(units);
+        }
+
+        static bool IsArabic(char c) { return c >= '\u0600' && c <= '\u06FF' || c >= '\uFB50' && c <= '\uFEFF'; }
     }
 }

@@ -117,6 +117,12 @@ public class GarageTests : EngineTest
         Assert.NotSame(window.gameObject, next);
         Assert.Equal("ﻲﻣﺎﻣﺍ", next.GetComponent<TextMesh>().text);
         Assert.Equal(Color.red, next.GetComponent<Renderer>().material.color);
+
+        // 0 changes nothing, so a new copy of car 0 keeps its prefab's white, not the red its last copy had.
+        g.cars.TextColoreChanger(0);
+        g.cars.backcar();
+        Player.Run(0.7f);
+        Assert.Equal(Color.white, GameObject.FindGameObjectWithTag("WindowsString").GetComponent<Renderer>().material.color);
     }
 
     [Fact]
@@ -132,6 +138,9 @@ public class GarageTests : EngineTest
         Assert.Equal("ﻞﻄﻌﻣ ﺕﻼﺠﻌﻟﺍ ﺮﻴﺠﻔﺗ", ArabicFixer.Fix("تفجير العجلات معطل"));
         Assert.Equal("\uFEF9 \uFEE1\uFEFC\uFEB3", ArabicFixer.Fix("\u0633\u0644\u0627\u0645 \u0644\u0625"));
         Assert.Equal("BMW 2015 \uFE93\uFEAD\uFE8E\uFEF4\uFEB3", ArabicFixer.Fix("سيارة 2015 BMW"));
+        Assert.Equal("GT 86 ﻕﺎﺒﺳ", ArabicFixer.Fix("سباق GT 86"));
+        Assert.Equal("٢٠٢٤ ﻕﺎﺒﺳ", ArabicFixer.Fix("سباق ٢٠٢٤"));
+        Assert.Equal("3.5 ﺮﻌﺳ", ArabicFixer.Fix("سعر 3.5"));
         Assert.Equal("xmx77x", ArabicFixer.Fix("xmx77x"));
     }
 
@@ -212,6 +221,7 @@ public class GarageTests : EngineTest
         PlayerPrefs.SetInt("IsCoustom", 1);
         g.cars.color_Green();
         Assert.Equal("Green", g.cars.carsColor[1].mainTexture.name);
+        Assert.Same(g.cars.carsColor[1], Car().GetComponent<ColorPickerTester>().CarMat);
         Assert.Null(g.cars.carsColor[0].mainTexture);
         Assert.Equal(4, PlayerPrefs.GetInt("carColorSave"));
         Assert.Equal(0, PlayerPrefs.GetInt("IsCoustom"));
@@ -380,7 +390,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G11_DecalRestoredThenDraggedInTheGarageAndSnappedBack()
+    public void G11_DecalRestoredThenDraggedInTheGarageLeftWhereReleasedOrSnappedBack()
     {
         PlayerPrefs.SetFloat("deacalPosy", 0.8f);
         GarageScene g = Garage(true);
@@ -398,7 +408,15 @@ public class GarageTests : EngineTest
         Assert.Equal(1.1f, decal.localPosition.y, 4);
         Assert.Equal(1.1f, PlayerPrefs.GetFloat("deacalPosy"), 4);
         Assert.Equal(1.643001f, PlayerPrefs.GetFloat("deacalPosx"), 4);
+        Player.Release();
         Input.mousePosition = new Vector3(0, 0.6f, 0);
+        Player.Frame();
+        Player.Frame();
+        Assert.Equal(1.1f, decal.localPosition.y, 4);
+        Assert.Equal(1.1f, PlayerPrefs.GetFloat("deacalPosy"), 4);
+
+        Player.Press(decal.gameObject);
+        Input.mousePosition = new Vector3(0, 0.9f, 0);
         Player.Frame();
         Player.Frame();
         Assert.Equal(new Vector3(1.362619f, 0.6f, 0), decal.localPosition);

@@ -195,9 +195,11 @@ public class MenuTests : EngineTest
         Assert.NotNull(Graphics.destination);
 
         PlayerPrefs.SetFloat("colorEffects", 1);
+        PlayerPrefs.SetInt("effect", 6);
         CC_LookupFilter removed = new GameObject("Camera 3").AddComponent<CC_LookupFilter>();
         Player.Frame();
         Assert.True(removed == null);
+        Assert.Null(Graphics.material);
     }
 
     [Theory]

@@ -19,9 +19,14 @@ namespace UnityEngine
     /// <summary>Legacy animation: Play() plays the first clip added.</summary>
     public class Animation : Behaviour
     {
-        readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
         public AnimationState this[string name] { get { return states.TryGetValue(name, out AnimationState s) ? s : null; } }
+
+        internal override void Fresh()
+        {
+            states = states.ToDictionary(s => s.Key, s => new AnimationState { speed = s.Value.speed, time = s.Value.time, length = s.Value.length, playing = s.Value.playing });
+        }
 
         public void AddClip(AnimationClip clip, string newName) { states[newName] = new AnimationState { length = clip.length }; }
 
@@ -64,9 +69,16 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+        Dictionary<string, object> properties = new Dictionary<string, object>();
         public Color color = Color.white;
         public Texture mainTexture;
+
+        internal Material Copy()
+        {
+            var copy = (Material)MemberwiseClone();
+            copy.properties = new Dictionary<string, object>(properties);
+            return copy;
+        }
 
         public void SetColor(string name, Color value) { properties[name] = value; }
         public void SetFloat(string name, float value) { properties[name] = value; }
@@ -79,6 +91,9 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public Material material = new Material();
+
+        /// <summary>Each copy draws with its own instance of the material.</summary>
+        internal override void Fresh() { material = material.Copy(); }
     }
 
     public class Projector : Behaviour

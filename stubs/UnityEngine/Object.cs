@@ -26,7 +26,7 @@ namespace UnityEngine
 
         public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-        /// <summary>Deferred to the end of the frame; a component goes alone, a GameObject with its tree.</summary>
+        /// <summary>Deferred until after this frame's updates and coroutines; a component goes alone, a GameObject with its tree.</summary>
         public static void Destroy(Object obj) { if (obj) Player.toDestroy.Add(obj); }
 
         public static void DontDestroyOnLoad(Object obj)
@@ -281,8 +281,8 @@ namespace UnityEngine
                 if (b && b.enabled && b.gameObject.activeInHierarchy) Send(b, message, args);
         }
 
-        /// <summary>One frame: Awake and Start for new scripts, FixedUpdate, Update, coroutines, rendering,
-        /// OnGUI, gizmos, then the deferred destroys.</summary>
+        /// <summary>One frame: Awake and Start for new scripts, FixedUpdate, Update, coroutines, the deferred
+        /// destroys, then rendering, OnGUI and gizmos.</summary>
         public static void Frame()
         {
             Time.frameCount++;
@@ -300,11 +300,11 @@ namespace UnityEngine
                     if (!r.done && Time.frameCount > r.frame && Time.now + 1e-4 >= r.until) r.Advance();
                     if (r.done) b.routines.Remove(r);
                 }
+            foreach (Object o in toDestroy.ToList()) Object.Remove(o);
+            toDestroy.Clear();
             Each("OnRenderImage", new RenderTexture(), new RenderTexture());
             Each("OnGUI");
             Each("OnDrawGizmos");
-            foreach (Object o in toDestroy.ToList()) Object.Remove(o);
-            toDestroy.Clear();
         }
 
         /// <summary>Runs frames until the given game time has passed.</summary>
@@ -321,6 +321,9 @@ namespace UnityEngine
             Input.downFrame = Time.frameCount + 1;
             if (target) foreach (var b in target.components.OfType<MonoBehaviour>().ToList()) Send(b, "OnMouseDown");
         }
+
+        /// <summary>Lets go of the left mouse button.</summary>
+        public static void Release() { Input.held = false; }
 
         public static void Trigger(GameObject target, Collider other)
         {
