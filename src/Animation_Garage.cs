@@ -357,9 +357,8 @@ public class Animation_Garage : MonoBehaviour {
 			WheelScall.animation["Subsbintions"].time = WheelScall.animation["Subsbintions"].length;
 			WheelScall.animation.Play ();
 			caller = 0;
-			// The object is turned off in the same frame the reverse clip starts, so the out
-			// animation is not seen.
-			WheelScall.SetActive(false);
+			// Deactivation waits 1 second so the reverse clip can finish playing first.
+			StartCoroutine(ActiveWait(3));
 		}
 	}
 	/* end scall animation */
@@ -392,6 +391,9 @@ public class Animation_Garage : MonoBehaviour {
 			// This uses AnimNumb as it is when the wait ends. A later close can change which panel
 			// gets hidden.
 			Wheel_Personal[AnimNumb].SetActive(false);
+		}
+		else if (objectx == 3) {
+			WheelScall.SetActive(false);
 		}
 	}
 	/* end button animation */

@@ -180,14 +180,16 @@ public class CarPowerCoustomize : MonoBehaviour {
 	}
 	/// <summary>
 	/// This preset skips camber and the tyre and gearbox flags. Motor power and drive layout set
-	/// only the text and prefs, so pwoer and Wheels4X4Num stay stale until the next Start.
+	/// the fields, text and prefs, so the step buttons go on from the preset values.
 	/// </summary>
 	public void Normal_Mode()
 	{
 	PlayerPrefs.SetInt ("MotorWheels",2);
+	Wheels4X4Num = 2;
 	Wheels4X4Text.text = "ﻲﻋﺎﺑﺭ";
 	MotorPowerText.text = "8";
 	PlayerPrefs.SetInt ("MotorPwoer",8);
+	pwoer = 8;
 	FrontWheelSuspentions.value =0.5f;
 	PlayerPrefs.SetFloat ("frontsuss",0.5f);
 	RearWheelSuspentions.value = 0.5f;
@@ -199,9 +201,11 @@ public class CarPowerCoustomize : MonoBehaviour {
 	public void Speed_Mode()
 	{
 	PlayerPrefs.SetInt ("MotorWheels",2);
+	Wheels4X4Num = 2;
 	Wheels4X4Text.text = "ﻲﻋﺎﺑﺭ";
 	MotorPowerText.text = "15";
 	PlayerPrefs.SetInt ("MotorPwoer",15);
+	pwoer = 15;
 	FrontWheelSuspentions.value =0.4f;
 	PlayerPrefs.SetFloat ("frontsuss",0.4f);
 	RearWheelSuspentions.value = 0.4f;
@@ -213,9 +217,11 @@ public class CarPowerCoustomize : MonoBehaviour {
 	public void SuperSpeed_Mode()
 	{
 	PlayerPrefs.SetInt ("MotorWheels",2);
+	Wheels4X4Num = 2;
 	Wheels4X4Text.text = "ﻲﻋﺎﺑﺭ";
 	MotorPowerText.text = "18";
 	PlayerPrefs.SetInt ("MotorPwoer",18);
+	pwoer = 18;
 	FrontWheelSuspentions.value =0.5f;
 	PlayerPrefs.SetFloat ("frontsuss",0.5f);
 	RearWheelSuspentions.value = 0.5f;

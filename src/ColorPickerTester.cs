@@ -27,7 +27,7 @@ public class ColorPickerTester : MonoBehaviour
 
 	public void SetCoustom ()
 	{
-		
+		picker.onValueChanged.RemoveAllListeners();
 		picker.onValueChanged.AddListener(
             color =>
 		{
@@ -75,6 +75,7 @@ public class ColorPickerTester : MonoBehaviour
 	public void SetCoustomSpiculr ()
 	{
 		picker = GameObject.FindGameObjectWithTag("Ccolor").GetComponent<HSVPicker>();
+		picker.onValueChanged.RemoveAllListeners();
 		picker.onValueChanged.AddListener(
 			color =>
 		{

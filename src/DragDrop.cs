@@ -56,10 +56,13 @@ public class DragDrop : MonoBehaviour
 				}
 			}
 
-			// A decal left outside the range snaps back to a fixed spot.
+			// A decal left outside the range snaps back to a fixed spot, which is saved.
 			if	(gameObject.transform.localPosition.y <= 0.5f || gameObject.transform.localPosition.y >= 1.3f || gameObject.transform.localPosition.z  <= -2 || gameObject.transform.localPosition.z >= 2)
 			{
 				gameObject.transform.localPosition =new Vector3(1.362619f ,0.60000000f ,  0.0f);
+				PlayerPrefs.SetFloat("deacalPosz",transform.localPosition.z);
+				PlayerPrefs.SetFloat("deacalPosx",transform.localPosition.x);
+				PlayerPrefs.SetFloat("deacalPosy",transform.localPosition.y);
 			}
 		}
 	}

@@ -229,7 +229,7 @@ public class INgameAnimations : MonoBehaviour {
 			
 			yield return new WaitForSeconds (0.11f);
 			SETTINGS_garaphucs.animation ["PauseMenu"].speed = -1;
-			SETTINGS_garaphucs.animation ["PauseMenu"].time = SETTINGS.animation ["PauseMenu"].length;
+			SETTINGS_garaphucs.animation ["PauseMenu"].time = SETTINGS_garaphucs.animation ["PauseMenu"].length;
 			SETTINGS_garaphucs.animation.Play ();
 			
 			

@@ -22,8 +22,7 @@ public class PedestrianController : MonoBehaviour
 
     void UpdateSpeed(out float carSpeed)
     {
-        // Reports world z velocity, not speed along the facing direction.
-        carSpeed = body.velocity.z;
+        carSpeed = body.velocity.magnitude;
     }
 
     void OnAIUpdate(float steering, float brake, float throttle, bool isUpSideDown)

@@ -102,7 +102,7 @@ cars= new string[]{
 
 		// Resources.Load returns null for a missing path, and Instantiate then throws.
 		Instantiate(Resources.Load(cars[i], typeof(GameObject)), gameObject.transform.position, gameObject.transform.rotation);
-		i++;
+		i = (i + 1) % cars.Length;
 	}
 
 

@@ -200,9 +200,9 @@ public class car_man : MonoBehaviour {
 			BackB.interactable = true;
 
 		} else {
-			// Reached only at the last car; it sets i to -1 without spawning, so a later press of
-			// back (i > 0 fails) also does nothing until next is pressed from -1 to load car 0.
+			// Reached only at the last car; from i -1 the swap runs again and loads car 0.
 			i = -1;
+			StartCoroutine(CarsNextButton());
 		}
 	}
     /// <summary>
@@ -268,9 +268,10 @@ public class car_man : MonoBehaviour {
 			NextB.interactable = true;
 			BackB.interactable = true;
 		} else {
-			// Reached only at index 0; setting i to carsName.Length makes the next back press load
-			// the last car (Length - 1).
+			// Reached only at index 0; from i carsName.Length the swap runs again and loads the
+			// last car (Length - 1).
 			i = carsName.Length;
+			StartCoroutine(CarsBackButton());
         }
 
 	}

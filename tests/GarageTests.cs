@@ -32,16 +32,14 @@ public class GarageTests : EngineTest
         Assert.Equal("F_0_86-chevy-dually_29(Clone)", Car().name);
         Assert.Equal(1, PlayerPrefs.GetInt("MyCarSelected"));
 
-        // Past the last car i becomes -1 and the next press loads car 0; before car 0 back goes to the last.
+        // Next at the last car loads car 0, which takes its paint; back at car 0 loads the last.
         Resources.Put("Prefabs/new_cars/F_0_gTR 2015", Resources.Load(GarageScene.CarPaths[2]));
         g.cars.i = 57;
         g.cars.nextcar();
-        Assert.Equal(-1, g.cars.i);
-        g.cars.nextcar();
         Player.Run(0.8f);
         Assert.Equal("F_0_02duramaxpack_16(Clone)", Car().name);
-        g.cars.backcar();
-        Assert.Equal(58, g.cars.i);
+        g.cars.color_Red();
+        Assert.Same(g.cars.Red, g.cars.carsColor[0].mainTexture);
         g.cars.backcar();
         Player.Run(0.8f);
         Assert.Equal(57, PlayerPrefs.GetInt("MyCarSelected"));
@@ -285,6 +283,7 @@ public class GarageTests : EngineTest
         a.Scall_wheels();
         Assert.True(a.WheelScall.activeSelf);
         a.WheelScallCHecker_Checker();
+        Player.Run(1.1f);
         Assert.False(a.WheelScall.activeSelf);
 
         a.Wheel_Drift();
@@ -420,7 +419,8 @@ public class GarageTests : EngineTest
         Player.Frame();
         Player.Frame();
         Assert.Equal(new Vector3(1.362619f, 0.6f, 0), decal.localPosition);
-        Assert.Equal(1.4f, PlayerPrefs.GetFloat("deacalPosy"), 4);
+        Assert.Equal(0.6f, PlayerPrefs.GetFloat("deacalPosy"), 4);
+        Assert.Equal(1.362619f, PlayerPrefs.GetFloat("deacalPosx"), 4);
     }
 
     [Fact]
@@ -494,6 +494,10 @@ public class GarageTests : EngineTest
         Assert.Equal(0.85f, PlayerPrefs.GetFloat("frontSidewaysGrip"));
         p.SuperSpeed_Mode();
         Assert.Equal(18, PlayerPrefs.GetInt("MotorPwoer"));
+        p.PowerUps(1);
+        p.Wheels4X4(1);
+        Assert.Equal(17, PlayerPrefs.GetInt("MotorPwoer"));
+        Assert.Equal(1, PlayerPrefs.GetInt("MotorWheels"));
         p.LoadTestMapActive();
         Assert.True(p.LoadTestMap.activeSelf);
     }
@@ -532,5 +536,13 @@ public class GarageTests : EngineTest
         Assert.Equal("toyota(Clone)", Car().name);
         Assert.Equal(new Vector3(1, 0, 2), Car().transform.position);
         Assert.Equal(1, loader.i);
+        // After the last model the list starts again from the first.
+        Resources.Put("Prefabs/bugati", new GameObject("bugati") { tag = "MyCar" });
+        loader.i = 64;
+        loader.LoadCars();
+        Player.Frame();
+        loader.LoadCars();
+        Player.Frame();
+        Assert.Equal("toyota(Clone)", Car().name);
     }
 }

@@ -231,9 +231,9 @@ public class RaceTests : EngineTest
         ai.OnUpdateAI(-1, 0.9f, 0.2f, false);
         Player.Frame();
         Assert.Equal(0, animator.GetFloat("Speed"));
-        body.velocity = new Vector3(1, 0, 3);
+        body.velocity = new Vector3(3, 0, -4);
         ai.UpdateCarSpeed(out float speed);
-        Assert.Equal(3, speed);
+        Assert.Equal(5, speed);
     }
 
     [Fact]
