@@ -307,13 +307,13 @@ public class Animation_Garage : MonoBehaviour {
 		if (PackerAnim == 0 && isOut == 1)
 		{
 			Packer.GetComponent<HSVPicker>().enabled = false;
-			Packer.animation["PackerAnim"].speed = (float)1;
+			Packer.animation["PackerAnim"].speed = 1;
 			Packer.animation.Play ();
 			PackerAnim = 1;
 		}
 		else if(PackerAnim == 1)
 		{
-			Packer.animation["PackerAnim"].speed = (float)-1;
+			Packer.animation["PackerAnim"].speed = -1;
 			// When speed is -1 the clip must start at its end, or it is already past its first
 			// frame and shows nothing.
 			Packer.animation["PackerAnim"].time = Packer.animation["PackerAnim"].length;
@@ -328,13 +328,13 @@ public class Animation_Garage : MonoBehaviour {
 	{
 		if (Sussbin == 0)
 		{
-			Sussbintions.animation["Subsbintions"].speed = (float)1;
+			Sussbintions.animation["Subsbintions"].speed = 1;
 			Sussbintions.animation.Play ();
 			Sussbin = 1;
 		}
 		else if(Sussbin == 1)
 		{
-			Sussbintions.animation["Subsbintions"].speed = (float)-1;
+			Sussbintions.animation["Subsbintions"].speed = -1;
 			Sussbintions.animation["Subsbintions"].time = Sussbintions.animation["Subsbintions"].length;
 			Sussbintions.animation.Play ();
 			Sussbin = 0;
@@ -347,13 +347,13 @@ public class Animation_Garage : MonoBehaviour {
 		if (caller == 0)
 		{
 			WheelScall.SetActive(true);
-			WheelScall.animation["Subsbintions"].speed = (float)1;
+			WheelScall.animation["Subsbintions"].speed = 1;
 			WheelScall.animation.Play ();
 			caller = 1;
 		}
 		else if(caller == 1)
 		{
-			WheelScall.animation["Subsbintions"].speed = (float)-1;
+			WheelScall.animation["Subsbintions"].speed = -1;
 			WheelScall.animation["Subsbintions"].time = WheelScall.animation["Subsbintions"].length;
 			WheelScall.animation.Play ();
 			caller = 0;
@@ -368,13 +368,13 @@ public class Animation_Garage : MonoBehaviour {
 		if (WhDrift == 0)
 		{
 			WheelDrift.SetActive(true);
-			WheelDrift.animation["Subsbintions"].speed = (float)1;
+			WheelDrift.animation["Subsbintions"].speed = 1;
 			WheelDrift.animation.Play ();
 			WhDrift = 1;
 		}
 		else if(WhDrift == 1)
 		{
-			WheelDrift.animation["Subsbintions"].speed = (float)-1;
+			WheelDrift.animation["Subsbintions"].speed = -1;
 			WheelDrift.animation["Subsbintions"].time = WheelDrift.animation["Subsbintions"].length;
 			WheelDrift.animation.Play ();
 			WhDrift = 0;
@@ -435,7 +435,7 @@ public class Animation_Garage : MonoBehaviour {
 		cardecal = GameObject.FindGameObjectWithTag("projector").GetComponent<DragDrop>();
 		if (Personalize_ == 0)
 		{
-			Personalize_0.animation["Personalize_0"].speed = (float)1;
+			Personalize_0.animation["Personalize_0"].speed = 1;
 			Personalize_0.animation.Play ();
 			Personalize_ = 1;
 			Debug.Log("xxxx"); 
@@ -443,7 +443,7 @@ public class Animation_Garage : MonoBehaviour {
 		}
 		else if(Personalize_ == 1)
 		{
-			Personalize_0.animation["Personalize_0"].speed = (float)-1;
+			Personalize_0.animation["Personalize_0"].speed = -1;
 			Personalize_0.animation["Personalize_0"].time = Personalize_0.animation["Personalize_0"].length;
 			Personalize_0.animation.Play ();
 			Personalize_ = 0;
@@ -489,13 +489,13 @@ public class Animation_Garage : MonoBehaviour {
 	{
 		if (Wheel_Personaliz == 0)
 		{
-			Wheel_Personalize.animation["Wheel_Personalize"].speed = (float)1;
+			Wheel_Personalize.animation["Wheel_Personalize"].speed = 1;
 			Wheel_Personalize.animation.Play ();
 			Wheel_Personaliz = 1;
 		}
 		else if (Wheel_Personaliz == 1)
 		{
-			Wheel_Personalize.animation["Wheel_Personalize"].speed = (float)-1;
+			Wheel_Personalize.animation["Wheel_Personalize"].speed = -1;
 			Wheel_Personalize.animation["Wheel_Personalize"].time = Wheel_Personalize.animation["Wheel_Personalize"].length;
 			Wheel_Personalize.animation.Play ();
 			Wheel_Personaliz = 0;
@@ -510,14 +510,14 @@ public class Animation_Garage : MonoBehaviour {
 		if (test == 0)
 		{
 			Wheel_Personal[AnimNum].SetActive(true);
-			Wheel_Personal[AnimNum].animation[animsx].speed = (float)1;
+			Wheel_Personal[AnimNum].animation[animsx].speed = 1;
 			Wheel_Personal[AnimNum].animation.Play ();
 			test = 1;
 			testObject = AnimNum;
 		}
 		else if(test == 1)
 		{
-			Wheel_Personal[AnimNum].animation[animsx].speed = (float)-1;
+			Wheel_Personal[AnimNum].animation[animsx].speed = -1;
 			// The rewind uses testObject, the slider opened last, while speed and Play use
 			// AnimNum. These line up only when both name the same panel.
 			Wheel_Personal[testObject].animation[animsx].time = Wheel_Personal[testObject].animation[animsx].length;
@@ -531,7 +531,7 @@ public class Animation_Garage : MonoBehaviour {
 		string animsx = "Car_Color_Slider";
 		if(test == 1)
 		{
-			Wheel_Personal[AnimNum].animation[animsx].speed = (float)-1;
+			Wheel_Personal[AnimNum].animation[animsx].speed = -1;
 			Wheel_Personal[testObject].animation[animsx].time = Wheel_Personal[testObject].animation[animsx].length;
 			Wheel_Personal[AnimNum].animation.Play ();
 			Wheel_Personal[AnimNum].SetActive(false);
@@ -545,13 +545,13 @@ public class Animation_Garage : MonoBehaviour {
 		if (CameraColor == 0)
 		{
 			CameraTans.GetComponent<UltimateOrbitCamera>().enabled  = false;
-			Camer.animation["CameraColor"].speed = (float)1;
+			Camer.animation["CameraColor"].speed = 1;
 			Camer.animation.Play ("CameraColor");
 			CameraColor = 1;
 		}
 		else if(CameraColor == 1 && Anim == 0)
 		{
-			Camer.animation["CameraColor"].speed = (float)-1;
+			Camer.animation["CameraColor"].speed = -1;
 			Camer.animation["CameraColor"].time = Camer.animation["CameraColor"].length;
 			Camer.animation.Play ("CameraColor");	
 			Camer.transform.position = new Vector3 (0f, 0.461f, 0.26f);
@@ -579,13 +579,13 @@ public class Animation_Garage : MonoBehaviour {
 		if (CameraSubs == 0)
 		{
 			CameraTans.GetComponent<UltimateOrbitCamera>().enabled  = false;
-			Camer.animation["CameraSubs"].speed = (float)1;
+			Camer.animation["CameraSubs"].speed = 1;
 			Camer.animation.Play ("CameraSubs");			
 			CameraSubs = 1;
 		}
 		else if(CameraSubs == 1  && play == 0)
 		{
-			Camer.animation["CameraSubs"].speed = (float)-1;
+			Camer.animation["CameraSubs"].speed = -1;
 			Camer.animation["CameraSubs"].time = Camer.animation["CameraSubs"].length;
 			Camer.animation.Play ("CameraSubs");			
 			Camer.transform.position = new Vector3 (0f, 0.461f, 0.26f);
@@ -599,7 +599,7 @@ public class Animation_Garage : MonoBehaviour {
 		if(test == 1)
 		{
 			string animsx = "Car_Color_Slider";
-			Wheel_Personal[AnimNum].animation[animsx].speed = (float)-1;
+			Wheel_Personal[AnimNum].animation[animsx].speed = -1;
 			Wheel_Personal[testObject].animation[animsx].time = Wheel_Personal[testObject].animation[animsx].length;
 			Wheel_Personal[AnimNum].animation.Play ();
 			test = 0;
@@ -614,21 +614,21 @@ public class Animation_Garage : MonoBehaviour {
 		if (NX_BK == 0)
 		{
 			string animsx = "BackArow";
-			Wheel_Personal[4].animation[animsx].speed = (float)1;
+			Wheel_Personal[4].animation[animsx].speed = 1;
 			Wheel_Personal[4].animation.Play ();
 			string animx2 = "NextArow";
-			Wheel_Personal[5].animation[animx2].speed = (float)1;
+			Wheel_Personal[5].animation[animx2].speed = 1;
 			Wheel_Personal[5].animation.Play ();
 			NX_BK = 1;
 		}
 		else if(NX_BK == 1 && setit == 1)
 		{
 			string animsx = "BackArow";
-			Wheel_Personal[4].animation[animsx].speed = (float)-1;
+			Wheel_Personal[4].animation[animsx].speed = -1;
 			Wheel_Personal[4].animation[animsx].time = Wheel_Personal[4].animation[animsx].length;
 			Wheel_Personal[4].animation.Play ();
 			string animx2 = "NextArow";
-			Wheel_Personal[5].animation[animx2].speed = (float)-1;
+			Wheel_Personal[5].animation[animx2].speed = -1;
 			Wheel_Personal[5].animation[animx2].time = Wheel_Personal[5].animation[animx2].length;
 			Wheel_Personal[5].animation.Play ();
 			NX_BK = 0;
