@@ -28,7 +28,7 @@ public class PedestrianController : MonoBehaviour
     void OnAIUpdate(float steering, float brake, float throttle, bool isUpSideDown)
     {
         // Result lies in 0..1, e.g. throttle 0.8, brake 0.3 gives 0.5.
-        speed = 1 * Mathf.Clamp01(throttle - brake);
+        speed = Mathf.Clamp01(throttle - brake);
         // Update scales this by 45, so steering 0.5 becomes 22.5.
         direction = steering;
     }

@@ -42,7 +42,7 @@ public class Sinario_Anim : MonoBehaviour {
             GUIscaller.localScale = new Vector3(1.045f, 1, 1);
         }
 
-        DiviceName.text = SystemInfo.deviceName.ToString();
+        DiviceName.text = SystemInfo.deviceName;
         // Started by name so it can be stopped by name.
         StartCoroutine("Wait");
 	}
