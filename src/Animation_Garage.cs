@@ -18,7 +18,7 @@ public class Animation_Garage : MonoBehaviour {
 	private int Personalize_ = 0; 
 	private int Wheel_Personaliz = 0;
 	private int Sussbin = 0;
-	private int caller = 0;
+	private int WhScall = 0;
 	
 	//drift
 	private WheelCollider WheelFR;
@@ -344,19 +344,19 @@ public class Animation_Garage : MonoBehaviour {
 	/* start scall animation */
 	public void Scall_wheels ()
 	{
-		if (caller == 0)
+		if (WhScall == 0)
 		{
 			WheelScall.SetActive(true);
 			WheelScall.animation["Subsbintions"].speed = 1;
 			WheelScall.animation.Play ();
-			caller = 1;
+			WhScall = 1;
 		}
-		else if(caller == 1)
+		else if(WhScall == 1)
 		{
 			WheelScall.animation["Subsbintions"].speed = -1;
 			WheelScall.animation["Subsbintions"].time = WheelScall.animation["Subsbintions"].length;
 			WheelScall.animation.Play ();
-			caller = 0;
+			WhScall = 0;
 			// Deactivation waits 1 second so the reverse clip can finish playing first.
 			StartCoroutine(ActiveWait(3));
 		}
@@ -415,7 +415,7 @@ public class Animation_Garage : MonoBehaviour {
 	}
 	public void WheelScallCHecker_Checker()
 	{
-		if (caller ==1)
+		if (WhScall ==1)
 		{
 			Scall_wheels ();
 		}

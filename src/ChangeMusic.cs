@@ -20,9 +20,9 @@ public class ChangeMusic : MonoBehaviour {
 
 	public void nextcar()                                   
 	{
-		StartCoroutine(CarsNextButton());
+		StartCoroutine(MusicNextButton());
 	}
-	IEnumerator CarsNextButton()
+	IEnumerator MusicNextButton()
     {
         // On the last track i only becomes -1 and nothing plays; the next press loads index 0,
         // e.g. i=4 → -1 → 0.
@@ -48,9 +48,9 @@ public class ChangeMusic : MonoBehaviour {
     }
     public void backcar()
     {
-        StartCoroutine(CarsBackButton());
+        StartCoroutine(MusicBackButton());
     }
-    IEnumerator CarsBackButton()
+    IEnumerator MusicBackButton()
     {
         // At index 0 or below, i becomes 0 without playing, which also undoes a -1 left by the
         // forward wrap.

@@ -9,8 +9,8 @@ public float coefficient = 6000f;
 void FixedUpdate()
 {
 	// Equal and opposite: compressions 0.3 and 0.1 give +1200 and -1200.
-	float tmp = (wheel1.compression - wheel2.compression) * coefficient;
-	wheel1.AntiRollBarForce = tmp;
-	wheel2.AntiRollBarForce = -tmp;
+	float antiRollForce = (wheel1.compression - wheel2.compression) * coefficient;
+	wheel1.AntiRollBarForce = antiRollForce;
+	wheel2.AntiRollBarForce = -antiRollForce;
 }
 }
