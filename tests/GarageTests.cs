@@ -7,7 +7,7 @@ using Xunit;
 public class GarageTests : EngineTest
 {
     [Fact]
-    public void G1_StartSpawnsTheSavedCarAndNextBackSwapAndWrap()
+    public void StartSpawnsTheSavedCarAndNextBackSwapAndWrap()
     {
         GarageScene g = GarageScene.Load();
         g.cars.deletepre = false;
@@ -47,7 +47,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G2_PriceLocksUntilBoughtAndDearCarAsksForMoney()
+    public void PriceLocksUntilBoughtAndDearCarAsksForMoney()
     {
         GarageScene g = Garage();
         Assert.Equal("", g.cars.myPriceText.text);
@@ -84,7 +84,7 @@ public class GarageTests : EngineTest
     [Theory]
     [InlineData(true, 100000)]
     [InlineData(false, 5)]
-    public void G2_DeletepreWipesTheSaveBeforeTheOneTimeGrant(bool deletepre, int money)
+    public void DeletepreWipesTheSaveBeforeTheOneTimeGrant(bool deletepre, int money)
     {
         PlayerPrefs.SetInt("money", 5);
         PlayerPrefs.SetInt("IsStart2", 1);
@@ -96,7 +96,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G6_TypedWindowTextIsShapedShownSavedAndRestoredAtStart()
+    public void TypedWindowTextIsShapedShownSavedAndRestoredAtStart()
     {
         GarageScene g = Garage();
         TextMesh window = GameObject.FindGameObjectWithTag("WindowsString").GetComponent<TextMesh>();
@@ -148,7 +148,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G8_PickerPaintsTheCarBodyOrSpecularWhileOn()
+    public void PickerPaintsTheCarBodyOrSpecularWhileOn()
     {
         GarageScene g = Garage();
         Material body = Car().GetComponent<ColorPickerTester>().CarMat;
@@ -211,7 +211,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G3_G4_G5_BodyRimAndSmokePresetsPaintAndSave()
+    public void BodyRimAndSmokePresetsPaintAndSave()
     {
         GarageScene g = Garage();
         g.cars.nextcar();
@@ -242,7 +242,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G7_WindowTintStartsAtTwoAndSavesOnlyKnownTints()
+    public void WindowTintStartsAtTwoAndSavesOnlyKnownTints()
     {
         var tint = new GameObject("Windows").AddComponent<carWindowsColores>();
         tint.windows1 = new Material();
@@ -270,7 +270,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G9_PanelsPlayForwardThenBackwardFromTheirEnd()
+    public void PanelsPlayForwardThenBackwardFromTheirEnd()
     {
         GarageScene g = Garage();
         Animation_Garage a = g.garage;
@@ -313,7 +313,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G9_CameraMovesHandTheOrbitCameraOffAndBack()
+    public void CameraMovesHandTheOrbitCameraOffAndBack()
     {
         GarageScene g = Garage();
         Animation_Garage a = g.garage;
@@ -344,7 +344,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G9_BackToMainLoadsOnlyWithArrowsOutAndNoPanelOpen()
+    public void BackToMainLoadsOnlyWithArrowsOutAndNoPanelOpen()
     {
         Animation_Garage a = Garage().garage;
         a.BackToMain();
@@ -363,7 +363,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G10_DecalColourAndTextureSavedAndRestoredNextScene()
+    public void DecalColourAndTextureSavedAndRestoredNextScene()
     {
         GarageScene g = Garage();
         g.garage.changeDecalColres(4);
@@ -389,7 +389,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G11_DecalRestoredThenDraggedInTheGarageLeftWhereReleasedOrSnappedBack()
+    public void DecalRestoredThenDraggedInTheGarageLeftWhereReleasedOrSnappedBack()
     {
         PlayerPrefs.SetFloat("deacalPosy", 0.8f);
         GarageScene g = Garage(true);
@@ -424,7 +424,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G12_WheelWidthGripSuspensionAndMirroredCamber()
+    public void WheelWidthGripSuspensionAndMirroredCamber()
     {
         GarageScene g = Garage();
         Animation_Garage a = g.garage;
@@ -450,7 +450,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G13_PowerLabelsFromTheSaveSlidersRestoredAndPresets()
+    public void PowerLabelsFromTheSaveSlidersRestoredAndPresets()
     {
         PlayerPrefs.SetInt("MotorPwoer", 76);
         PlayerPrefs.SetInt("MotorWheels", 0);
@@ -503,7 +503,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G14_RimSetsFitOntoTheWheels()
+    public void RimSetsFitOntoTheWheels()
     {
         Garage();
         Wheels_Script w = Car().GetComponent<Wheels_Script>();
@@ -523,7 +523,7 @@ public class GarageTests : EngineTest
     }
 
     [Fact]
-    public void G15_LoadCarsReplacesMyCarWithTheNextModel()
+    public void LoadCarsReplacesMyCarWithTheNextModel()
     {
         GameObject old = new GameObject("Old") { tag = "MyCar" };
         Resources.Put("Prefabs/toyota", new GameObject("toyota") { tag = "MyCar" });

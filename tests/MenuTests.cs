@@ -13,7 +13,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M1_MainMenuScalesShowsAndTogglesItsPanels()
+    public void MainMenuScalesShowsAndTogglesItsPanels()
     {
         PlayerPrefs.SetInt("scall", 3);
         Sinario_Anim m = new GameObject("Menu", typeof(AudioSource)).AddComponent<Sinario_Anim>();
@@ -69,7 +69,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M2_MenuButtonsFoundByNameAllPlay()
+    public void MenuButtonsFoundByNameAllPlay()
     {
         string[] names = { "multi-player-button", "single-player-button", "settings-button", "about-button", "lable-main-menuu" };
         GameObject[] buttons = names.Select(n => GarageScene.Clips(new GameObject(n), "show")).ToArray();
@@ -80,7 +80,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M3_RoomChoicePanels()
+    public void RoomChoicePanels()
     {
         JoinRoomScript j = new GameObject("Rooms").AddComponent<JoinRoomScript>();
         (j.Creatroom, j.ChoiseLivel, j.LoadingM, j.LoadingGarage, j.IsOnline) = (Off("Create"), Off("Levels"), Off("LoadingM"), Off("LoadingGarage"), new GameObject("Online"));
@@ -110,7 +110,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M4_VolumesSavedAppliedAndMusicSurvivesAndCycles()
+    public void VolumesSavedAppliedAndMusicSurvivesAndCycles()
     {
         PlayerPrefs.SetFloat("Music", 0.3f);
         PlayerPrefs.SetFloat("FXS", 0.6f);
@@ -156,7 +156,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M5_GraphicsSettingsAndLookupFilter()
+    public void GraphicsSettingsAndLookupFilter()
     {
         Application.LoadLevel("Airport");
         PlayerPrefs.SetFloat("SSAO", 0);
@@ -207,7 +207,7 @@ public class MenuTests : EngineTest
     [InlineData(1024, 800, 480, 3)]
     [InlineData(1600, 1280, 720, 2)]
     [InlineData(4096, 1920, 1080, 2)]
-    public void M6_FpsScriptChoosesTheDeviceTier(int memory, int width, int height, int scall)
+    public void FpsScriptChoosesTheDeviceTier(int memory, int width, int height, int scall)
     {
         SystemInfo.systemMemorySize = memory;
         FPS_Script fps = new GameObject("FPS").AddComponent<FPS_Script>();
@@ -221,7 +221,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M6_SplashThenLoadingOrNotAndFixedResolutions()
+    public void SplashThenLoadingOrNotAndFixedResolutions()
     {
         Splash_Screen_Script splash = new GameObject("Splash").AddComponent<Splash_Screen_Script>();
         (splash.Loading, splash.Not) = (Off("Loading"), Off("Not"));
@@ -243,7 +243,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M7_ControlSchemeLightsOneIconAndIsRestored()
+    public void ControlSchemeLightsOneIconAndIsRestored()
     {
         PlayerPrefs.SetInt("myOo", 2);
         string[] groups = { "Joystic_", "Wheel_", "arrows_", "accelerator_", "control_" };
@@ -262,7 +262,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void M8_SettingsButtonAndRatingByLanguageAndPress()
+    public void SettingsButtonAndRatingByLanguageAndPress()
     {
         PlayerPrefs.SetInt("Lang", 1);
         GameObject info = GarageScene.Clips(new GameObject("Info", typeof(GUITexture), typeof(AudioSource)), "press");

@@ -22,7 +22,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R1_SavedLookAppliedAndSuspensionOneSecondLater()
+    public void SavedLookAppliedAndSuspensionOneSecondLater()
     {
         Application.LoadLevel("Airport");
         PlayerPrefs.SetInt("carRimSave", 3);
@@ -44,7 +44,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R1_CustomColourOrPresetTwentyOne()
+    public void CustomColourOrPresetTwentyOne()
     {
         PlayerPrefs.SetInt("IsCoustom", 1);
         PlayerPrefs.SetFloat("GreenC", 0.6f);
@@ -81,7 +81,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R2_PauseMenuShowsStaggeredThenReverses()
+    public void PauseMenuShowsStaggeredThenReverses()
     {
         INgameAnimations p = Pause("Airport");
         Player.Frame();
@@ -130,7 +130,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R3_NightSkyMapAndGearBox()
+    public void NightSkyMapAndGearBox()
     {
         PlayerPrefs.SetInt("daynight", 2);
         PlayerPrefs.SetString("LevelNum", "map3");
@@ -156,7 +156,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R4_ClickOnTheSpriteBroadcastsToTheCalledObjectAndChildren()
+    public void ClickOnTheSpriteBroadcastsToTheCalledObjectAndChildren()
     {
         new GameObject("Camera", typeof(Camera)).tag = "MainCamera";
         Button_Game button = Add<Button_Game>("Button");
@@ -179,7 +179,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R5_BulletFliesForwardAndIsGoneAfterTwoSeconds()
+    public void BulletFliesForwardAndIsGoneAfterTwoSeconds()
     {
         Bullet bullet = Add<Bullet>("Bullet");
         bullet.transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -191,7 +191,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R6_SnowBallsShrinkTheSnowmanUntilItIsGone()
+    public void SnowBallsShrinkTheSnowmanUntilItIsGone()
     {
         SnowManController man = Add<SnowManController>("Snowman");
         typeof(SnowManController).GetField("decreaseScale", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(man, 0.5f);
@@ -216,7 +216,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R7_TrafficAIDrivesThePedestrianAnimator()
+    public void TrafficAIDrivesThePedestrianAnimator()
     {
         PedestrianController walker = Add<PedestrianController>("Walker");
         Rigidbody body = walker.gameObject.AddComponent<Rigidbody>();
@@ -237,7 +237,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R8_AntiRollBarPushesBothWheelsOpposite()
+    public void AntiRollBarPushesBothWheelsOpposite()
     {
         TSAntiRollBar bar = Add<TSAntiRollBar>("Axle");
         bar.wheel1 = Add<TSSimpleCar_Wheel>("Left");
@@ -250,7 +250,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R9_GuiItemDrawnRotatedAboutItsCentre()
+    public void GuiItemDrawnRotatedAboutItsCentre()
     {
         RotatableGuiItem item = Add<RotatableGuiItem>("Needle");
         item.texture = new Texture2D(1, 1);
@@ -269,7 +269,7 @@ public class RaceTests : EngineTest
     }
 
     [Fact]
-    public void R10_WheelGizmoIsAYellowSphereOfTheColliderRadius()
+    public void WheelGizmoIsAYellowSphereOfTheColliderRadius()
     {
         WheelCollider wheel = Add<WheelCollider>("Wheel");
         wheel.radius = 0.35f;
